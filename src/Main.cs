@@ -756,12 +756,7 @@ namespace PrintToolPro
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Reloading from settings means a /sof switch given at launch does not affect this
-            // button.
-            skipOff = Settings1.Default.skipOff;
-            // TextBox.Text is never null, so an empty box still reaches the add. Without skipOff
-            // an empty name is added to the list.
-            if(textBox1.Text != null)
+            if(textBox1.Text != null && textBox1.Text != "")
             {
                 newItem = textBox1.Text;
                 if (skipOff)
@@ -839,7 +834,7 @@ namespace PrintToolPro
             else
             {
                 //First do a ping test to see if the system is online..
-                string PCname = listBox1.GetItemText(listBox1.SelectedItem);
+                string PCname = Convert.ToString(listBox1.SelectedItem);
 
                 Ping pingSender = new Ping();
                 PingOptions options = new PingOptions();
@@ -1406,8 +1401,6 @@ namespace PrintToolPro
                 // the remaining names are skipped and the limit message is shown once at the end.
                 if (listBox1.Items.Count <= maxPCs){
                     if (cacheItem != null && cacheItem != "") {
-                        // skipOff is read from the field here, while button1_Click reloads it from
-                        // settings first. The two can differ after a command-line switch.
                         if (skipOff)
                         {
                             Ping pingSender = new Ping();
@@ -3001,9 +2994,7 @@ namespace PrintToolPro
 
             private void searchTextBox_TextChanged(object sender, EventArgs e)
             {
-                // The placeholder "Search..." is itself text, so setting it on Leave also runs a
-                // search.
-                if (searchTextBox.Text != string.Empty)
+                if (searchTextBox.Text != string.Empty && searchTextBox.Text != "Search...")
                 {
                     // FindString matches the first item that begins with the text, ignoring case.
                     // It does not find items that only contain the text further in.

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace PrintToolPro
+{
+    public partial class Activate : Form
+    {
+        public Activate()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+#!/bin/sh
+# Starts Print Tool Pro under the current display, building it first if needed.
+# Usage: ./start.sh [switches], for example ./start.sh /mm:y /servini servers.txt
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+exe="$here/src/bin/Debug/PrintToolPro.exe"
+if [ ! -f "$exe" ] || [ -n "$(find "$here/src" "$here/stubs/System.Printing" -newer "$exe" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \))" ]; then
+    xbuild /nologo /verbosity:quiet "$here/src/PrintToolPro.csproj"
+fi
+. "$here/stubs/windows-env.sh"
+exec mono "$exe" "$@"
