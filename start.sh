@@ -5,7 +5,7 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd)
 exe="$here/src/bin/Debug/PrintToolPro.exe"
 if [ ! -f "$exe" ] || [ -n "$(find "$here/src" "$here/stubs/System.Printing" -newer "$exe" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \))" ]; then
-    xbuild /nologo /verbosity:quiet "$here/src/PrintToolPro.csproj"
+    (cd "$here/src" && xbuild /nologo /verbosity:quiet PrintToolPro.csproj)
 fi
 . "$here/stubs/windows-env.sh"
 exec mono "$exe" "$@"

@@ -3,7 +3,7 @@
 # build or a test fails.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-xbuild /nologo /verbosity:minimal "$here/PrintToolPro.sln"
+(cd "$here" && xbuild /nologo /verbosity:minimal PrintToolPro.sln)
 # The run's settings, logs and stand-in data live in new folders, apart from the user's.
 export HOME="$(mktemp -d)"
 unset PRINTNET
