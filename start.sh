@@ -4,7 +4,7 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 exe="$here/src/bin/Debug/PrintToolPro.exe"
-if [ ! -f "$exe" ] || [ -n "$(find "$here/src" "$here/stubs/System.Printing" -newer "$exe" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \))" ]; then
+if [ ! -f "$exe" ] || [ -n "$(find "$here/src" "$here/stubs" -newer "$exe" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \))" ]; then
     (cd "$here/src" && xbuild /nologo /verbosity:quiet PrintToolPro.csproj)
 fi
 . "$here/stubs/windows-env.sh"

@@ -1257,8 +1257,8 @@ namespace PrintToolPro
         private void button2_Click(object sender, EventArgs e)
         {
             //On delete actions
-            string PCname = listBox1.GetItemText(listBox1.SelectedItem);
-            string PrinterName = listBox3.GetItemText(listBox3.SelectedItem);
+            string PCname = Convert.ToString(listBox1.SelectedItem);
+            string PrinterName = Convert.ToString(listBox3.SelectedItem);
             if (PCname == "** ALL ITEMS GROUP **") { }
             else {
                 if (PCname != null && PrinterName != null)
@@ -1518,7 +1518,7 @@ namespace PrintToolPro
                     PrintServer = manualModeTextBox.Text;
                 }
 
-                string PrinterName = listBox2.GetItemText(listBox2.SelectedItem);
+                string PrinterName = Convert.ToString(listBox2.SelectedItem);
                 
                 this.Cursor = Cursors.WaitCursor;
 
@@ -1547,7 +1547,7 @@ namespace PrintToolPro
                     {
                         string batchList;
                         //First we need to figure what clients are associated with our batch name
-                        string batchSelected = listBox2.GetItemText(listBox2.SelectedItem);
+                        string batchSelected = Convert.ToString(listBox2.SelectedItem);
                         // batchData has the form "name:path1,path2;name2:..." and is split on ';'
                         // and then on ':'. An entry with no ':' has no bItem[1], so a lookup that
                         // matches such an entry throws.
@@ -1782,14 +1782,14 @@ namespace PrintToolPro
             else
             {
                 //single select
-                string PCname = listBox1.GetItemText(listBox1.SelectedItem);
+                string PCname = Convert.ToString(listBox1.SelectedItem);
 
                 if (comboBox1.Text == "Printer Batches")
                 {
 
                     string batchList;
                     //First we need to figure what clients are associated with our batch name
-                    string batchSelected = listBox2.GetItemText(listBox2.SelectedItem);
+                    string batchSelected = Convert.ToString(listBox2.SelectedItem);
                     string[] batchSplit = batchData.Split(';');
 
                     batchList = "";
@@ -1935,7 +1935,7 @@ namespace PrintToolPro
                         PrintServer = manualModeTextBox.Text;
                     }
 
-                    string PrinterName = listBox2.GetItemText(listBox2.SelectedItem);
+                    string PrinterName = Convert.ToString(listBox2.SelectedItem);
 
 
                     // PrintServer is not checked here. An empty manual entry yields the path
@@ -2077,9 +2077,9 @@ namespace PrintToolPro
             bool allErrors = Settings1.Default.allErrors;
             bool logging = Settings1.Default.logging;
 
-            ServiceController service = new ServiceController(serviceName, systemName);
             try
             {
+                ServiceController service = new ServiceController(serviceName, systemName);
                 TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutMilliseconds);
 
                 // Stop has to reach Stopped before Start is called, because Start on a service
@@ -2133,7 +2133,7 @@ namespace PrintToolPro
             //Reset the spooler on the selected computer or pop-up error.
 
             string serviceName = "Spooler";
-            string computerName = listBox1.GetItemText(listBox1.SelectedItem);
+            string computerName = Convert.ToString(listBox1.SelectedItem);
             // This value goes straight into TimeSpan.FromMilliseconds in StartService. Each wait,
             // the stop and the start, gets 240 ms on its own.
             int timeout = 240; //in mili-seconds
@@ -2397,7 +2397,7 @@ namespace PrintToolPro
         private void button9_Click(object sender, EventArgs e)
         {
             //Delete all in delete window
-            string PCname = listBox1.GetItemText(listBox1.SelectedItem);
+            string PCname = Convert.ToString(listBox1.SelectedItem);
             // Deleting everything across the whole group is refused, and only one machine is
             // handled at a time.
             if (PCname == "** ALL ITEMS GROUP **") { MessageBox.Show("Unable to delete all printers from all machines in the 'ALL ITEMS GROUP', Please work one machine at a time. [CODE 00033]", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }

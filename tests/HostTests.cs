@@ -105,5 +105,30 @@ namespace PrintToolPro.Tests
             Assert.IsEmpty(Items(Installed));
             Assert.IsEmpty(Connections("127.0.0.2"));
         }
+
+        [Test]
+        public void ButtonsWithNothingSelectedChangeNoConnection()
+        {
+            SetConnections("127.0.0.2", @"\\localhost\Laser1");
+            Settings2.Default.batchJobs = @"office:\\localhost\Plotter";
+            OpenWithServer();
+            AddMachine("127.0.0.2");
+            // No machine selected.
+            foreach (string button in new[] { "button2", "button4", "button8", "button9" }) { Click(button); }
+            // A machine with no printer selected.
+            Machines.SelectedItem = "127.0.0.2";
+            Click("button2");
+            // A machine or the group, with no queue or batch selected.
+            foreach (string machine in new[] { "127.0.0.2", "** ALL ITEMS GROUP **" })
+            {
+                Machines.SelectedItem = machine;
+                foreach (string server in new[] { "localhost", "Printer Batches" })
+                {
+                    ServerBox.SelectedItem = server;
+                    Click("button4");
+                }
+            }
+            Assert.AreEqual(new[] { @"\\localhost\Laser1" }, Connections("127.0.0.2"));
+        }
     }
 }

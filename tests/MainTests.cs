@@ -80,10 +80,15 @@ namespace PrintToolPro.Tests
         }
 
         [Test]
-        public void ResetSpoolerRefusesTheGroupAndLogsARestart()
+        public void ResetSpoolerRefusesTheGroupAndRestartsARunningSpooler()
         {
+            string spooler = Path.Combine(net, "127.0.0.2/services/Spooler");
+            Directory.CreateDirectory(Path.GetDirectoryName(spooler));
+            File.WriteAllText(spooler, "Running\n");
+            File.SetLastWriteTime(spooler, DateTime.Now.AddHours(-1));
             Open();
             AddMachine("127.0.0.2");
+            AddMachine("127.0.0.3");
             var boxes = MessageBoxes();
             Machines.SelectedItem = "** ALL ITEMS GROUP **";
             Click("button8");
@@ -91,7 +96,14 @@ namespace PrintToolPro.Tests
             StringAssert.Contains("[CODE 00064]", boxes[0]);
             Machines.SelectedItem = "127.0.0.2";
             Click("button8");
+            Assert.AreEqual("Running", File.ReadAllText(spooler).Trim());
+            Assert.Greater(File.GetLastWriteTime(spooler), DateTime.Now.AddMinutes(-1));
             StringAssert.Contains("SPOOLER RESTART <ON> 127.0.0.2", Log());
+            StringAssert.DoesNotContain("[CODE 00014]", Log());
+            // 127.0.0.3 has no Spooler.
+            Machines.SelectedItem = "127.0.0.3";
+            Click("button8");
+            StringAssert.Contains("[CODE 00014]", Log());
         }
 
         [Test]
