@@ -1549,8 +1549,7 @@ namespace PrintToolPro
                         //First we need to figure what clients are associated with our batch name
                         string batchSelected = Convert.ToString(listBox2.SelectedItem);
                         // batchData has the form "name:path1,path2;name2:..." and is split on ';'
-                        // and then on ':'. An entry with no ':' has no bItem[1], so a lookup that
-                        // matches such an entry throws.
+                        // and then on ':'. An entry with no ':' is never taken as the batch.
                         string[] batchSplit = batchData.Split(';');
 
                         batchList = "";
@@ -1559,7 +1558,7 @@ namespace PrintToolPro
                             string[] bItem = b.Split(':');
                             // If the same batch name appears twice, the last match wins, because
                             // each match overwrites batchList.
-                            if (bItem[0] == batchSelected) { batchList = bItem[1]; }
+                            if (bItem.Length > 1 && bItem[0] == batchSelected) { batchList = bItem[1]; }
                         }
 
                         //Now we have our batch list.
@@ -1796,7 +1795,7 @@ namespace PrintToolPro
                     foreach (string b in batchSplit)
                     {
                         string[] bItem = b.Split(':');
-                        if (bItem[0] == batchSelected) { batchList = bItem[1]; }
+                        if (bItem.Length > 1 && bItem[0] == batchSelected) { batchList = bItem[1]; }
                     }
 
                     //Now we have our batch list.

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace PrintToolPro.Tests
@@ -37,7 +38,7 @@ namespace PrintToolPro.Tests
         {
             Settings1.Default.manualMode = true;
             Open();
-            Get<System.Windows.Forms.TextBox>("manualModeTextBox").Text = "localhost";
+            Get<TextBox>("manualModeTextBox").Text = "localhost";
             Click("manualModeQueryButton");
             CollectionAssert.AreEquivalent(new[] { "ColorJet", "Laser1", "Plotter" }, Items(Queues));
         }
@@ -128,7 +129,23 @@ namespace PrintToolPro.Tests
                     Click("button4");
                 }
             }
+            // Printer Batches once the last batch is removed: a machine or the group.
+            Answer<BatchManager>(f =>
+            {
+                Find<ListBox>(f, "batchListBox").SelectedItem = "office";
+                Find<Button>(f, "deleteButton").PerformClick();
+                Find<Button>(f, "saveButton").PerformClick();
+            });
+            Menu("File", "Print Batch Mgr");
+            ServerBox.SelectedItem = "localhost";
+            ServerBox.SelectedItem = "Printer Batches";
+            foreach (string machine in new[] { "127.0.0.2", "** ALL ITEMS GROUP **" })
+            {
+                Machines.SelectedItem = machine;
+                Click("button4");
+            }
             Assert.AreEqual(new[] { @"\\localhost\Laser1" }, Connections("127.0.0.2"));
+            StringAssert.DoesNotContain("ADD PRINTER", Log());
         }
     }
 }
