@@ -92,8 +92,7 @@ namespace PrintToolPro
             //LAUNCH SWITCHES
             string[] args = Environment.GetCommandLineArgs();
             // index follows the position of s in args, so index + 1 is the value after a switch
-            // such as /servini or /remlog. A switch given last with no value makes args[index + 1]
-            // throw.
+            // such as /servini or /remlog. A switch given last with no value is ignored.
             int index = 0;
             string remLogPath = "";
             // args[0] is the program path. It matches no switch and only advances index.
@@ -475,7 +474,7 @@ namespace PrintToolPro
 
                     }
                 }
-                else if (s == "/servini")
+                else if (s == "/servini" && index + 1 < args.Length)
                 {
                     preLoadIni = true;
                     preLoadIniPath = args[index + 1];
@@ -507,7 +506,7 @@ namespace PrintToolPro
 
                     }
                 }
-                else if (s == "/remlog")
+                else if (s == "/remlog" && index + 1 < args.Length)
                 {
                     remLogPath = args[index + 1];
                     //Test if the path is valid or leave default.
@@ -2068,9 +2067,10 @@ namespace PrintToolPro
         /// Restarts a Windows service on a remote machine by stopping it and then starting it,
         /// waiting up to timeoutMilliseconds for each of the two state changes. It reads allErrors
         /// and logging from the saved settings rather than from the form fields, because a static
-        /// method cannot see the instance fields.
+        /// method cannot see the instance fields. A service that is already stopped is only
+        /// started. It returns whether the service is running again.
         /// </summary>
-        public static void StartService(string serviceName, int timeoutMilliseconds, string systemName)
+        public static bool StartService(string serviceName, int timeoutMilliseconds, string systemName)
         {
 
             bool allErrors = Settings1.Default.allErrors;
@@ -2083,15 +2083,15 @@ namespace PrintToolPro
 
                 // Stop has to reach Stopped before Start is called, because Start on a service
                 // that is still stopping throws. The wait between them enforces that order.
-                service.Stop();
+                if (service.Status != ServiceControllerStatus.Stopped) { service.Stop(); }
                 service.WaitForStatus(ServiceControllerStatus.Stopped, timeout);
 
                 // start the service so it can be accessed
                 service.Start();
                 // If either wait runs out, WaitForStatus throws a timeout exception and control
-                // drops into the catch below. The caller gets no other signal that the restart
-                // failed.
+                // drops into the catch below, which returns false.
                 service.WaitForStatus(ServiceControllerStatus.Running, timeout);
+                return true;
             }
             catch
             {
@@ -2123,6 +2123,7 @@ namespace PrintToolPro
                     }
 
                 }
+                return false;
             }
         }
 
@@ -2134,16 +2135,16 @@ namespace PrintToolPro
             string serviceName = "Spooler";
             string computerName = Convert.ToString(listBox1.SelectedItem);
             // This value goes straight into TimeSpan.FromMilliseconds in StartService. Each wait,
-            // the stop and the start, gets 240 ms on its own.
-            int timeout = 240; //in mili-seconds
+            // the stop and the start, gets 30 s on its own.
+            int timeout = 30000; //in mili-seconds
 
             // The group entry stands for every listed machine, and a spooler restart is only done
             // on one machine at a time.
             if (computerName == "** ALL ITEMS GROUP **") { MessageBox.Show("Can't restart spooler on all items group, Select one at a time. [CODE 00064]", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             else {
                 // StartService reports its own failures, so the status text and the log line that
-                // follow are written whether or not the restart worked.
-                StartService(serviceName, timeout, computerName);
+                // follow are only written when the restart worked.
+                if (!StartService(serviceName, timeout, computerName)) { return; }
                 if (showComm) { toolStripStatusLabel1.Text = "Print Spooler on " + computerName + " Restarted."; }
                 if (logging)
                 {

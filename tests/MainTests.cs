@@ -28,7 +28,7 @@ namespace PrintToolPro.Tests
             string list = Path.Combine(dir, "servers.ini");
             File.WriteAllText(remote, "");
             File.WriteAllText(list, "localhost\nnosuchhost.invalid\n");
-            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\" /remlog \"" + remote + "\" /wel:n /servini \"" + list + "\"") { UseShellExecute = false });
+            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\" /remlog \"" + remote + "\" /wel:n /servini \"" + list + "\" /servini") { UseShellExecute = false });
             try
             {
                 Stopwatch wait = Stopwatch.StartNew();
@@ -80,15 +80,20 @@ namespace PrintToolPro.Tests
         }
 
         [Test]
-        public void ResetSpoolerRefusesTheGroupAndRestartsARunningSpooler()
+        public void ResetSpoolerRefusesTheGroupAndLeavesASlowOrStoppedSpoolerRunning()
         {
+            // 127.0.0.2's spooler takes half a second to stop; 127.0.0.4's is already stopped.
             string spooler = Path.Combine(net, "127.0.0.2/services/Spooler");
+            string stopped = Path.Combine(net, "127.0.0.4/services/Spooler");
             Directory.CreateDirectory(Path.GetDirectoryName(spooler));
-            File.WriteAllText(spooler, "Running\n");
+            Directory.CreateDirectory(Path.GetDirectoryName(stopped));
+            File.WriteAllText(spooler, "Running\n500\n");
+            File.WriteAllText(stopped, "Stopped\n");
             File.SetLastWriteTime(spooler, DateTime.Now.AddHours(-1));
             Open();
             AddMachine("127.0.0.2");
             AddMachine("127.0.0.3");
+            AddMachine("127.0.0.4");
             var boxes = MessageBoxes();
             Machines.SelectedItem = "** ALL ITEMS GROUP **";
             Click("button8");
@@ -96,8 +101,11 @@ namespace PrintToolPro.Tests
             StringAssert.Contains("[CODE 00064]", boxes[0]);
             Machines.SelectedItem = "127.0.0.2";
             Click("button8");
-            Assert.AreEqual("Running", File.ReadAllText(spooler).Trim());
+            Assert.AreEqual("Running", File.ReadAllLines(spooler)[0]);
             Assert.Greater(File.GetLastWriteTime(spooler), DateTime.Now.AddMinutes(-1));
+            Machines.SelectedItem = "127.0.0.4";
+            Click("button8");
+            Assert.AreEqual("Running", File.ReadAllText(stopped).Trim());
             StringAssert.Contains("SPOOLER RESTART <ON> 127.0.0.2", Log());
             StringAssert.DoesNotContain("[CODE 00014]", Log());
             // 127.0.0.3 has no Spooler.
