@@ -28,7 +28,7 @@ namespace PrintToolPro.Tests
             string list = Path.Combine(dir, "servers.ini");
             File.WriteAllText(remote, "");
             File.WriteAllText(list, "localhost\nnosuchhost.invalid\n");
-            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\" /remlog \"" + remote + "\" /wel:n /servini \"" + list + "\" /servini") { UseShellExecute = false });
+            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\" /remlog \"" + remote + "\" /wel:n /servini \"" + list + "\"") { UseShellExecute = false });
             try
             {
                 Stopwatch wait = Stopwatch.StartNew();
