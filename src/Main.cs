@@ -1561,10 +1561,10 @@ namespace PrintToolPro
                         }
 
                         //Now we have our batch list.
-                        string[] machines = batchList.Split(',');
-                        foreach (string machine in machines)
+                        string[] printers = batchList.Split(',');
+                        foreach (string printer in printers)
                         {
-                            if (item != null && machine != null && item != "" && machine != "") {
+                            if (item != null && printer != null && item != "" && printer != "") {
                                 ProcessStartInfo startInfo = new ProcessStartInfo();
                                 string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                                 startInfo.CreateNoWindow = false;
@@ -1576,12 +1576,12 @@ namespace PrintToolPro
                                 // The /ga switch adds a per-machine printer connection, and
                                 // /c\\host targets the remote machine. The quotes around /n keep a
                                 // path with spaces together as one argument.
-                                startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(item) + " /ga /n \"" + SafeArg(machine) + "\"";
+                                startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(item) + " /ga /n \"" + SafeArg(printer) + "\"";
                                 if (showComm) { toolStripStatusLabel1.Text = startInfo.Arguments; }
 
                                 if (logging)
                                 {
-                                    string write = DateTime.Now + " - GROUP/BATCH <ADD PRINTER> " + machine + " <TO> " + item;
+                                    string write = DateTime.Now + " - GROUP/BATCH <ADD PRINTER> " + printer + " <TO> " + item;
                                     string logPath;
                                     //check if we have a remote log designated
                                     if (Settings1.Default.remoteLogPath != "")
@@ -1618,10 +1618,10 @@ namespace PrintToolPro
                                 }
                                 catch
                                 {
-                                    if (allErrors) { MessageBox.Show("Error adding printer: " + machine + " to machine: " + item + " [CODE 00029]", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                                    if (allErrors) { MessageBox.Show("Error adding printer: " + printer + " to machine: " + item + " [CODE 00029]", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                                     if (logging)
                                     {
-                                        string write = DateTime.Now + " - ERROR > " + "Error adding printer: " + machine + " to machine: " + item + " [CODE 00029]";
+                                        string write = DateTime.Now + " - ERROR > " + "Error adding printer: " + printer + " to machine: " + item + " [CODE 00029]";
                                         string logPath;
                                         //check if we have a remote log designated
                                         if (Settings1.Default.remoteLogPath != "")
@@ -1798,10 +1798,10 @@ namespace PrintToolPro
                     }
 
                     //Now we have our batch list.
-                    string[] machines = batchList.Split(',');
-                    foreach (string machine in machines)
+                    string[] printers = batchList.Split(',');
+                    foreach (string printer in printers)
                     {
-                        if (PCname != null && machine != null && PCname != "" && machine != "")
+                        if (PCname != null && printer != null && PCname != "" && printer != "")
                         {
                             ProcessStartInfo startInfo = new ProcessStartInfo();
                             string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
@@ -1811,7 +1811,7 @@ namespace PrintToolPro
                             startInfo.FileName = cmdXPURL + "/RUNDLL32";
                             startInfo.UseShellExecute = false;
                             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                            startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(PCname) + " /ga /n \"" + SafeArg(machine) + "\"";
+                            startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(PCname) + " /ga /n \"" + SafeArg(printer) + "\"";
                             if (showComm) { toolStripStatusLabel1.Text = startInfo.Arguments; }
 
                             if (logging)
@@ -1820,7 +1820,7 @@ namespace PrintToolPro
                                 {
                                     if (logging)
                                     {
-                                        string write = DateTime.Now + " - SINGLE/BATCH <ADD PRINTER> " + machine + " <TO> " + PCname;
+                                        string write = DateTime.Now + " - SINGLE/BATCH <ADD PRINTER> " + printer + " <TO> " + PCname;
                                         string logPath;
                                         //check if we have a remote log designated
                                         if (Settings1.Default.remoteLogPath != "")
@@ -1887,10 +1887,10 @@ namespace PrintToolPro
                             }
                             catch
                             {
-                                if (allErrors) { MessageBox.Show("Error adding printer: " + machine + " to machine: " + PCname + " [CODE 00031]", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                                if (allErrors) { MessageBox.Show("Error adding printer: " + printer + " to machine: " + PCname + " [CODE 00031]", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                                 if (logging)
                                 {
-                                    string write = DateTime.Now + " - ERROR > " + "Error adding printer: " + machine + " to machine: " + PCname + " [CODE 00031]";
+                                    string write = DateTime.Now + " - ERROR > " + "Error adding printer: " + printer + " to machine: " + PCname + " [CODE 00031]";
                                     string logPath;
                                     //check if we have a remote log designated
                                     if (Settings1.Default.remoteLogPath != "")
