@@ -48,12 +48,12 @@ namespace PrintToolPro
         /// </summary>
         private static string[] Printers(string PCname, string tempPath)
         {
-            string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+            string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
             string file = tempPath + "\\printerlist_" + PCname.Replace("\"", "") + ".txt";
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.UseShellExecute = false;
-            startInfo.WorkingDirectory = cmdXPURL;
-            startInfo.FileName = cmdXPURL + "/RUNDLL32";
+            startInfo.WorkingDirectory = system32Path;
+            startInfo.FileName = system32Path + "/RUNDLL32";
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
             startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + PCname.Replace("\"", "").Replace(" ", "") + " /ge /f \"" + file + "\"";
             using (Process exeProcess = Process.Start(startInfo))

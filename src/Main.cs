@@ -955,11 +955,11 @@ namespace PrintToolPro
                 ProcessStartInfo startInfo = new ProcessStartInfo();
                 // SYSTEMROOT gives the Windows folder, so RUNDLL32 is run from System32 by full
                 // path and not found through a PATH search.
-                string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                 startInfo.CreateNoWindow = false;
                 startInfo.UseShellExecute = false;
-                startInfo.WorkingDirectory = cmdXPURL;
-                startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                startInfo.WorkingDirectory = system32Path;
+                startInfo.FileName = system32Path + "/RUNDLL32";
                 startInfo.UseShellExecute = false;
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 // The name is embedded twice: once stripped of quotes and spaces as the /c host,
@@ -1263,11 +1263,11 @@ namespace PrintToolPro
                 if (PCname != null && PrinterName != null)
                 {
                     ProcessStartInfo startInfo = new ProcessStartInfo();
-                    string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                    string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                     startInfo.CreateNoWindow = false;
                     startInfo.UseShellExecute = false;
-                    startInfo.WorkingDirectory = cmdXPURL;
-                    startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                    startInfo.WorkingDirectory = system32Path;
+                    startInfo.FileName = system32Path + "/RUNDLL32";
                     startInfo.UseShellExecute = false;
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     // The /gd switch deletes the named per-machine connection from the target
@@ -1566,11 +1566,11 @@ namespace PrintToolPro
                         {
                             if (item != null && printer != null && item != "" && printer != "") {
                                 ProcessStartInfo startInfo = new ProcessStartInfo();
-                                string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                                string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                                 startInfo.CreateNoWindow = false;
                                 startInfo.UseShellExecute = false;
-                                startInfo.WorkingDirectory = cmdXPURL;
-                                startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                                startInfo.WorkingDirectory = system32Path;
+                                startInfo.FileName = system32Path + "/RUNDLL32";
                                 startInfo.UseShellExecute = false;
                                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                                 // The /ga switch adds a per-machine printer connection, and
@@ -1658,11 +1658,11 @@ namespace PrintToolPro
                         {
                             //we got a selected value
                             ProcessStartInfo startInfo = new ProcessStartInfo();
-                            string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                            string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                             startInfo.CreateNoWindow = false;
                             startInfo.UseShellExecute = false;
-                            startInfo.WorkingDirectory = cmdXPURL;
-                            startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                            startInfo.WorkingDirectory = system32Path;
+                            startInfo.FileName = system32Path + "/RUNDLL32";
                             startInfo.UseShellExecute = false;
                             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                             // The connection path is built as \\server\queue from the chosen print
@@ -1804,11 +1804,11 @@ namespace PrintToolPro
                         if (PCname != null && printer != null && PCname != "" && printer != "")
                         {
                             ProcessStartInfo startInfo = new ProcessStartInfo();
-                            string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                            string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                             startInfo.CreateNoWindow = false;
                             startInfo.UseShellExecute = false;
-                            startInfo.WorkingDirectory = cmdXPURL;
-                            startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                            startInfo.WorkingDirectory = system32Path;
+                            startInfo.FileName = system32Path + "/RUNDLL32";
                             startInfo.UseShellExecute = false;
                             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                             startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(PCname) + " /ga /n \"" + SafeArg(printer) + "\"";
@@ -1942,11 +1942,11 @@ namespace PrintToolPro
                     {
                         //we got a selected value
                         ProcessStartInfo startInfo = new ProcessStartInfo();
-                        string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                        string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                         startInfo.CreateNoWindow = false;
                         startInfo.UseShellExecute = false;
-                        startInfo.WorkingDirectory = cmdXPURL;
-                        startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                        startInfo.WorkingDirectory = system32Path;
+                        startInfo.FileName = system32Path + "/RUNDLL32";
                         startInfo.UseShellExecute = false;
                         startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(PCname) + " /ga /n \"\\\\" + SafeArg(PrintServer) + "\\" + SafeArg(PrinterName) + "\"";
@@ -2409,11 +2409,11 @@ namespace PrintToolPro
                     if (PCname != null && Convert.ToString(listBox3.Items[i]) != null && Convert.ToString(listBox3.Items[i]) != "")
                     {
                         ProcessStartInfo startInfo = new ProcessStartInfo();
-                        string cmdXPURL = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
+                        string system32Path = Environment.GetEnvironmentVariable("SYSTEMROOT") + "/System32";
                         startInfo.CreateNoWindow = false;
                         startInfo.UseShellExecute = false;
-                        startInfo.WorkingDirectory = cmdXPURL;
-                        startInfo.FileName = cmdXPURL + "/RUNDLL32";
+                        startInfo.WorkingDirectory = system32Path;
+                        startInfo.FileName = system32Path + "/RUNDLL32";
                         startInfo.UseShellExecute = false;
                         startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         startInfo.Arguments = "printui.dll PrintUIEntry /c\\\\" + SafeHost(PCname) + " /gd /n \"" + SafeArg(Convert.ToString(listBox3.Items[i])) + "\"";
