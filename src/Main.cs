@@ -1081,20 +1081,18 @@ namespace PrintToolPro
                     // The read and the delete build the path from the raw PCname, while the
                     // command built it from SafeArg(PCname). For a name without quotes the two
                     // paths are the same.
-                    string lines = tempPath + "\\printerlist_" + PCname + ".txt"; // Full path
+                    string listFile = tempPath + "\\printerlist_" + PCname + ".txt"; // Full path
                     // Blank lines are dropped first so that only "Printer Name:" and "Server
                     // Name:" style lines remain.
-                    string[] filter = File.ReadAllLines(lines).Where(s => s.Trim() != string.Empty).ToArray();
+                    string[] filter = File.ReadAllLines(listFile).Where(s => s.Trim() != string.Empty).ToArray();
 
                     //Convert the array from a "Printer Name: VALUE" to only the value listed after it: "VALUE"
                     int i = 0;
-                    foreach (string names in filter)
+                    foreach (string line in filter)
                     {
-                        string name = names;
                         // For example, "Printer Name: \\SRV1\Laser" becomes "\\SRV1\Laser". Lines
                         // that do not carry the prefix pass through unchanged.
-                        name = name.Replace("Printer Name: ", "");
-                        filter[i] = name;
+                        filter[i] = line.Replace("Printer Name: ", "");
                         i++;
                     }
 
@@ -1536,7 +1534,7 @@ namespace PrintToolPro
 
                 // For example, machines A and B give "A,B,", which splits into A, B and an empty
                 // string. The empty one is ignored by the item != "" tests.
-                string[] filter = (allItems).Split(',');
+                string[] filter = allItems.Split(',');
 
                 foreach (string item in filter)
                 {
@@ -2281,8 +2279,8 @@ namespace PrintToolPro
                     // access is denied. Whatever queues were added before the failure stay in the
                     // list.
                     PrintServer printSvr = new PrintServer(@"\\" + printserver);
-                    PrintQueueCollection printQueuesOnLocal = printSvr.GetPrintQueues();
-                    foreach (PrintQueue printQueue in printQueuesOnLocal)
+                    PrintQueueCollection printQueues = printSvr.GetPrintQueues();
+                    foreach (PrintQueue printQueue in printQueues)
                     {
                         listBox2.Items.Add(printQueue.Name);
                     }
@@ -2881,8 +2879,8 @@ namespace PrintToolPro
                     try
                     {
                         PrintServer printSvr = new PrintServer(@"\\" + printserver);
-                        PrintQueueCollection printQueuesOnLocal = printSvr.GetPrintQueues();
-                        foreach (PrintQueue printQueue in printQueuesOnLocal)
+                        PrintQueueCollection printQueues = printSvr.GetPrintQueues();
+                        foreach (PrintQueue printQueue in printQueues)
                         {
                             listBox2.Items.Add(printQueue.Name);
                         }
